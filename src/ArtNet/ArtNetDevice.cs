@@ -42,9 +42,8 @@ namespace ArtNet
 
         public void UpdateDeviceProperties(ArtNetPacketPollReply PollReply)
         {
-            // The incoming IP is compared against Properties.ID rather than Properties.IP, so the
-            // reply is replaced only when that comparison holds.
-            if (PollReply.IP.Equals(Properties.ID))
+            // Only a reply from this device's own address replaces its properties.
+            if (PollReply.IP.Equals(Properties.IP))
             {
                 _Properties = PollReply;
             }

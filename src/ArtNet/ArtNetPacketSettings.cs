@@ -154,21 +154,21 @@ namespace ArtNet
             // Byte 13 is padding; GetBytes writes it as 0.
             _Command = Bytes[12];
 
-            // Each word is big-endian. For bytes 12 34 56 78 the result is 0x12345678. Once byte
-            // 14 is 0x80 or higher, the int shift goes negative and ToUInt32 throws.
-            _MagicNumber1 = Convert.ToUInt32((Bytes[14] << 24) +
+            // Each word is big-endian. For bytes 12 34 56 78 the result is 0x12345678. The top byte
+            // is cast to uint before shifting, so a value of 0x80 or higher there stays positive.
+            _MagicNumber1 = Convert.ToUInt32(((uint)Bytes[14] << 24) +
                 (Bytes[15] << 16) +
                 (Bytes[16] << 8) +
                 (Bytes[17]));
-            _MagicNumber2 = Convert.ToUInt32((Bytes[18] << 24) +
+            _MagicNumber2 = Convert.ToUInt32(((uint)Bytes[18] << 24) +
                 (Bytes[19] << 16) +
                 (Bytes[20] << 8) +
                 (Bytes[21]));
-            _MagicNumber3 = Convert.ToUInt32((Bytes[22] << 24) +
+            _MagicNumber3 = Convert.ToUInt32(((uint)Bytes[22] << 24) +
                 (Bytes[23] << 16) +
                 (Bytes[24] << 8) +
                 (Bytes[25]));
-            _MagicNumber4 = Convert.ToUInt32((Bytes[26] << 24) +
+            _MagicNumber4 = Convert.ToUInt32(((uint)Bytes[26] << 24) +
                 (Bytes[27] << 16) +
                 (Bytes[28] << 8) +
                 (Bytes[29]));

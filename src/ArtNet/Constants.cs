@@ -33,10 +33,11 @@ namespace ArtNet
     }
 
     /// <summary>
-    /// Each value is a single bit, so both can be OR-combined, giving 0x3.
+    /// Each value is a single bit, so both can be OR-combined, giving 0x3; None asks for neither.
     /// </summary>
     public enum ArtNetPacketTalkToMeOptions
     {
+        None = 0x0,
         UnicastReply = 0x1, 
         SendReplyOnChange = 0x2,
     }
@@ -62,7 +63,7 @@ namespace ArtNet
     public enum SettingsCommand
     {
         RequestSettings = 0,
-        UpdateNetwork = 129,
+        UpdateNetworkSettings = 129,
         UpdateUniverse = 132 ,
         EnterBootloader = 192,
 

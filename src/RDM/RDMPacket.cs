@@ -666,12 +666,12 @@ namespace RDM
             		RDMParameterIDEnum parameterid = (RDMParameterIDEnum)pid;
             
             		// The declared PDL is not used; parameter data is taken as everything up to
-            		// the last three bytes of the buffer.
+            		// the two checksum bytes at the end of the buffer.
             		byte pdl = Bytes[i++];
 
             		// parameter data
             		List<Byte> pd = new List<Byte>();
-            		for (int j = i; j < (Bytes.Length - 0x3); j++)
+            		for (int j = i; j < (Bytes.Length - 0x2); j++)
                 		pd.Add(Bytes[j]);                    
             
             		if (this.ResponseType == RDMResponseTypeEnum.Response_Type_NACK_Reason)

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using Common;
 using System.Threading;
 using System.Drawing;
 using System.Net;
