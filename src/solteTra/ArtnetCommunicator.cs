@@ -392,6 +392,7 @@ namespace solteTra
             while(!_TransmitWorker.CancellationPending) {
 
                 bool SleepRequired = true;
+                ArtNetQueuedPacket Sent = null;
 
                 // The timeout lets the loop recheck cancellation when ReBind or EnqueuePacket
                 // holds the mutex. If it is not acquired, the worker just sleeps and tries again.
@@ -412,23 +413,7 @@ namespace solteTra
                             // The packet has already been dequeued, so if this send throws it is
                             // logged and not retried.
                             _UDPClient.Send(P.Packet.GetBytes().ToArray(), P.Packet.GetBytes().Count, P.Destination);
-                            // trigger event to the sender
-
-                            if (_EventMutex.WaitOne())
-                            {
-                                try
-                                {
-                                    if (TransmittedArtNetPacketEvent != null)
-                                    {
-                                        TransmittedArtNetPacketEvent(P.Packet);
-                                    }
-                                }
-                                catch (Exception ex)
-                                {
-                                    Log.Write(ex.Message);
-                                }
-                                _EventMutex.ReleaseMutex();
-                            }
+                            Sent = P;
                         }
                     }
                     catch (Exception ex)
@@ -436,6 +421,24 @@ namespace solteTra
                         Log.Write(ex.Message);
                     }
                     _TransmitMutex.ReleaseMutex();
+                }
+
+                // trigger event to the sender, once the transmit mutex is released: a handler that
+                // waits for the UI thread must not keep EnqueuePacket waiting there
+                if (Sent != null && _EventMutex.WaitOne())
+                {
+                    try
+                    {
+                        if (TransmittedArtNetPacketEvent != null)
+                        {
+                            TransmittedArtNetPacketEvent(Sent.Packet);
+                        }
+                    }
+                    catch (Exception ex)
+                    {
+                        Log.Write(ex.Message);
+                    }
+                    _EventMutex.ReleaseMutex();
                 }
 
                 if (SleepRequired)

@@ -376,10 +376,10 @@ namespace solteTra
             //access from a different thread
             if (this.InvokeRequired)
             {
-                // Invoke is synchronous, so the communicator thread waits until the list has been
-                // rebuilt.
+                // BeginInvoke does not wait: the communicator raises this holding its device-list
+                // mutex, which the UI thread takes when it clears or removes devices.
                 UpdateDeviceListDelegate d = new UpdateDeviceListDelegate(UpdateDeviceList);
-                this.Invoke(d, new object[] { Devices });
+                this.BeginInvoke(d, new object[] { Devices });
             }
             else
             {
