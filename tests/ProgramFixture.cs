@@ -46,8 +46,8 @@ public class ProgramFixture : IDisposable
     }
 
     /// <summary>
-    /// A socket that, unlike Mono's default, does not let another bind the same address and
-    /// port, as a port in use on the network would.
+    /// A socket that, unlike Mono's default, lets no other socket bind its address and port, as
+    /// another program that holds the port would.
     /// </summary>
     public static UdpClient Listen(IPEndPoint EndPoint)
     {
