@@ -90,11 +90,7 @@ namespace ArtNetNode
                         Console.WriteLine(_LastPoller == null ? "nobody has polled yet" : "usage: dmx <universe> <value> <value> ...");
                     }
                 }
-                catch (FormatException)
-                {
-                    Console.WriteLine("usage: dmx <universe 0-65535> <value 0-255> ...");
-                }
-                catch (OverflowException)
+                catch (Exception e) when (e is FormatException || e is OverflowException)
                 {
                     Console.WriteLine("usage: dmx <universe 0-65535> <value 0-255> ...");
                 }
