@@ -136,12 +136,16 @@ namespace ArtNet
         }
 
         /// <summary>
-        /// There is no length check; anything shorter than 50 bytes throws
-        /// IndexOutOfRangeException.
+        /// Anything shorter than 50 bytes throws ArtNetInvalidLengthException.
         /// </summary>
         public ArtNetPacketSettings(byte[] Bytes)
             : base(ArtNetPacketOpcode.Settings)
         {
+            if (Bytes.Length < 50)
+            {
+                throw new ArtNetInvalidLengthException();
+            }
+
             _ID = new byte[8];
 
             for (int i = 0; i < 8; i++)

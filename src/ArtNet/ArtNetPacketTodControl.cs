@@ -48,12 +48,16 @@ namespace ArtNet
         }
 
         /// <summary>
-        /// There is no length check, so an input shorter than 24 bytes throws
-        /// IndexOutOfRangeException.
+        /// An input shorter than 24 bytes throws ArtNetInvalidLengthException.
         /// </summary>
         public ArtNetPacketTodControl(byte[] Bytes)
             : base(ArtNetPacketOpcode.TodControl)
         {
+            if (Bytes.Length < 24)
+            {
+                throw new ArtNetInvalidLengthException();
+            }
+
             _ID = new byte[8];
 
             for (int i = 0; i < 8; i++)
