@@ -50,6 +50,9 @@ public class RDMTests
         devices.AddUID(Controller);
         devices.AddUID(Responder);
         Assert.Equal(new[] { Controller, Responder }, ParseBack<ProxiedDevicesParameterData>(RDMParameterIDEnum.Proxied_Devices, RDMResponseTypeEnum.Response_Type_ACK, devices).UIDs);
+        // Bytes after the checksum are no parameter data.
+        byte[] padded = new RDMResponse(Get(RDMParameterIDEnum.Proxied_Devices), Responder, RDMResponseTypeEnum.Response_Type_ACK, devices).Bytes.Concat(new byte[] { 0 }).ToArray();
+        Assert.Equal(new[] { Controller, Responder }, ((ProxiedDevicesParameterData)new RDMResponse(padded).ParameterData).UIDs);
 
         ProxiedDeviceCountParameterData count = ParseBack<ProxiedDeviceCountParameterData>(RDMParameterIDEnum.Proxied_Device_Count, RDMResponseTypeEnum.Response_Type_ACK, new ProxiedDeviceCountParameterData(0x0102, true));
         Assert.Equal(0x0102, count.DeviceCount);

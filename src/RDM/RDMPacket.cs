@@ -665,13 +665,16 @@ namespace RDM
             
             		RDMParameterIDEnum parameterid = (RDMParameterIDEnum)pid;
             
-            		// The declared PDL is not used; parameter data is taken as everything up to
-            		// the two checksum bytes at the end of the buffer.
+            		// The parameter data is the declared PDL bytes, which the two checksum bytes
+            		// follow; anything after the checksum is left out.
             		byte pdl = Bytes[i++];
+
+            		if (Bytes.Length < i + pdl + 2)
+                		throw new InvalidOperationException("Invalid Packet");
 
             		// parameter data
             		List<Byte> pd = new List<Byte>();
-            		for (int j = i; j < (Bytes.Length - 0x2); j++)
+            		for (int j = i; j < i + pdl; j++)
                 		pd.Add(Bytes[j]);                    
             
             		if (this.ResponseType == RDMResponseTypeEnum.Response_Type_NACK_Reason)
