@@ -64,12 +64,33 @@ public partial class ProgramTests
             P.Send(Frame(1, 4, 6));
             Assert.True(P.WaitFor(() => display.DMXValues.SequenceEqual(new byte[] { 50, 6, 30 })));
             Assert.Equal(new[] { P.NodeIP.ToString() }, P.Ui(listed));
+
+            // Switching the universe while frames of several sources come in: the window keeps
+            // answering, and then lists each source once.
+            P.Ui(() => ProgramFixture.Get<RadioButton>(dmx, "radioButtonHTP").Checked = true);
+            List<UdpClient> senders = Enumerable.Range(10, 20).Select(i => new UdpClient(new IPEndPoint(IPAddress.Parse("127.0.0." + i), 0))).ToList();
+            bool sending = true;
+            Thread flood = new Thread(() =>
+            {
+                for (ushort u = 0; Volatile.Read(ref sending); u ^= 1)
+                    foreach (UdpClient sender in senders) sender.Send(Frame(u, new byte[512]).GetBytes().ToArray(), 530, P.Communicator.BindPoint);
+            });
+            flood.Start();
+            try
+            {
+                for (int i = 0; i < 300; i++) P.Ui(() => universe.Universe = (byte)(universe.Universe ^ 1));
+            }
+            finally
+            {
+                Volatile.Write(ref sending, false);
+                flood.Join();
+            }
+            P.Ui(() => universe.Universe = 0);
+            foreach (UdpClient sender in senders) sender.Send(Frame(0, 1).GetBytes().ToArray(), 19, P.Communicator.BindPoint);
+            string[] all = senders.Select(c => ((IPEndPoint)c.Client.LocalEndPoint).Address.ToString()).OrderBy(t => t).ToArray();
+            Assert.Equal(all, P.WaitFor(() => listed().SequenceEqual(all) ? listed() : null));
+            senders.ForEach(c => c.Close());
         }
-        P.Ui(() =>
-        {
-            ProgramFixture.Get<RadioButton>(dmx, "radioButtonHTP").Checked = true;
-            ProgramFixture.Get<UniverseSelector>(dmx, "universeSelectorRX").Universe = 0;
-        });
     }
 
     [Fact]

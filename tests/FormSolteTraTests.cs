@@ -132,6 +132,15 @@ public partial class ProgramTests
         // The replies are handled in turn: once the last shows, none is left for the next test.
         P.Send(P.Reply("last", new byte[] { 0x80, 0, 0, 0 }));
         Assert.True(P.WaitFor(() => Devices.Items.Count == 1 && Devices.Items[0].SubItems[1].Text == "last"));
+
+        // A device-list handler that throws leaves the list free for Search to clear.
+        ArtnetCommunicator.ArtNetDeviceListUpdated throwing = Devices => { throw new InvalidOperationException(); };
+        P.Communicator.DeviceListUpdatedEvent += throwing;
+        P.Send(P.Reply("thrown", new byte[] { 0x80, 0, 0, 0 }));
+        Assert.True(P.WaitFor(() => Devices.Items[0].SubItems[1].Text == "thrown"));
+        P.Communicator.DeviceListUpdatedEvent -= throwing;
+        P.Ui(() => Control<Button>("buttonPoll").PerformClick());
+        Assert.Equal(0, P.Communicator.NumberDevices);
     }
 
     [Fact]
@@ -185,6 +194,15 @@ public partial class ProgramTests
             Assert.Equal(MergeMode.LTP, port2.MergeMode);
             Assert.Equal(new[] { 30, 60, 2, 10 }, new int[] { port2.UpdateRate, port2.DiscoveryPeriod, port2.PacketSpacing, port2.BroadcastThreshold });
         });
+
+        // A node whose first port is unused: its two ports fill the two port tabs shown.
+        DiscoverAndSelect(new byte[] { 0, 0x80, 0x80, 0 });
+        ArtNetPacketSettings reply = SettingsReply();
+        reply.PortSettings[0].DMXUniverse = 0x21;
+        reply.PortSettings[1].DMXUniverse = 0x43;
+        P.SendSettingsReply(reply);
+        Assert.True(P.WaitFor(() => Control<Button>("buttonUpdateIP").Enabled));
+        Assert.Equal(new[] { 0x21, 0x43 }, P.Ui(() => new int[] { Control<UniverseConfiguration>("universeConfiguration1").DMXUniverse, Control<UniverseConfiguration>("universeConfiguration2").DMXUniverse }));
     }
 
     static void AssertMagicNumbers(ArtNetPacketSettings Settings)
@@ -363,12 +381,17 @@ public partial class ProgramTests
 
                 ip2.Text = "123";
                 ip2.Select(3, 0);
+                // In a full box Backspace erases; only a digit moves on.
+                KeyEventArgs erase = new KeyEventArgs(Keys.Back);
+                ProgramFixture.Call(ip, "textBoxIP_KeyDown", ip2, erase);
+                Assert.Same(ip2, ip.ActiveControl);
+                Assert.False(erase.SuppressKeyPress);
                 ProgramFixture.Call(ip, "textBoxIP_KeyDown", ip2, new KeyEventArgs(Keys.D4));
                 Assert.Same(ProgramFixture.Get<TextBox>(ip, "textBoxIP3"), ip.ActiveControl);
 
-                KeyEventArgs letter = new KeyEventArgs(Keys.A), digit = new KeyEventArgs(Keys.D7), back = new KeyEventArgs(Keys.Back);
-                foreach (KeyEventArgs key in new[] { letter, digit, back }) ProgramFixture.Call(ip, "textBoxIP_KeyDown", ip1, key);
-                Assert.Equal(new[] { true, false, false }, new[] { letter.SuppressKeyPress, digit.SuppressKeyPress, back.SuppressKeyPress });
+                KeyEventArgs[] keys = new[] { Keys.A, Keys.D7, Keys.NumPad7, Keys.Back, Keys.Delete, Keys.Left }.Select(k => new KeyEventArgs(k)).ToArray();
+                foreach (KeyEventArgs key in keys) ProgramFixture.Call(ip, "textBoxIP_KeyDown", ip1, key);
+                Assert.Equal(new[] { true, false, false, false, false, false }, keys.Select(k => k.SuppressKeyPress));
 
                 Action<string, string> type = (Row, Address) =>
                 {

@@ -125,6 +125,9 @@ namespace solteTra
             _EventMutex = new Mutex();
             _DeviceListMutex = new Mutex();
 
+            _PacketsToSend = new Queue<ArtNetQueuedPacket>();
+            _ArtNetDevices = new Dictionary<IPAddress, ArtNet.ArtNetDevice>();
+
             _ReceiveWorker = new BackgroundWorker();
             _ReceiveWorker.DoWork += new DoWorkEventHandler(_ReceiveWorker_DoWork);
             _ReceiveWorker.WorkerSupportsCancellation = true;
@@ -134,9 +137,6 @@ namespace solteTra
             _TransmitWorker.DoWork += new DoWorkEventHandler(_TransmitWorker_DoWork);
             _TransmitWorker.WorkerSupportsCancellation = true;
             _TransmitWorker.RunWorkerAsync();
-
-            _PacketsToSend = new Queue<ArtNetQueuedPacket>();
-            _ArtNetDevices = new Dictionary<IPAddress, ArtNet.ArtNetDevice>();
         }
 
         /// <summary>
@@ -217,11 +217,14 @@ namespace solteTra
             {
                 try
                 {
+                    // The new end point is bound before the old client closes, so a failed bind
+                    // leaves the communicator working where it was.
+                    UdpClient Client = new UdpClient(BindPoint);
                     if (_UDPClient != null)
                     {
                         _UDPClient.Close();
                     }
-                    _UDPClient = new UdpClient(BindPoint);
+                    _UDPClient = Client;
                     _UDPClient.EnableBroadcast = true;
 
                     _BindPoint = BindPoint;
@@ -247,11 +250,17 @@ namespace solteTra
             {
                 _ArtNetDevices.Clear();
 
-                if (DeviceListUpdatedEvent != null)
+                try
                 {
-                    DeviceListUpdatedEvent(new System.Collections.ObjectModel.ReadOnlyCollection<ArtNet.ArtNetDevice>(_ArtNetDevices.Values.ToArray()));
+                    if (DeviceListUpdatedEvent != null)
+                    {
+                        DeviceListUpdatedEvent(new System.Collections.ObjectModel.ReadOnlyCollection<ArtNet.ArtNetDevice>(_ArtNetDevices.Values.ToArray()));
+                    }
                 }
-                _DeviceListMutex.ReleaseMutex();
+                finally
+                {
+                    _DeviceListMutex.ReleaseMutex();
+                }
             }
         }
 
@@ -262,19 +271,24 @@ namespace solteTra
         {
             if (_DeviceListMutex.WaitOne())
             {
-                // Devices are matched by IP only, so any instance with the same address removes
-                // the entry.
-                if (_ArtNetDevices.ContainsKey(Device.Properties.IP))
+                try
                 {
-                    _ArtNetDevices.Remove(Device.Properties.IP);
-
-                    if (DeviceListUpdatedEvent != null)
+                    // Devices are matched by IP only, so any instance with the same address removes
+                    // the entry.
+                    if (_ArtNetDevices.ContainsKey(Device.Properties.IP))
                     {
-                        DeviceListUpdatedEvent(new System.Collections.ObjectModel.ReadOnlyCollection<ArtNet.ArtNetDevice>(_ArtNetDevices.Values.ToArray()));
+                        _ArtNetDevices.Remove(Device.Properties.IP);
+
+                        if (DeviceListUpdatedEvent != null)
+                        {
+                            DeviceListUpdatedEvent(new System.Collections.ObjectModel.ReadOnlyCollection<ArtNet.ArtNetDevice>(_ArtNetDevices.Values.ToArray()));
+                        }
                     }
                 }
-
-                _DeviceListMutex.ReleaseMutex();
+                finally
+                {
+                    _DeviceListMutex.ReleaseMutex();
+                }
             }
         }
 
@@ -474,11 +488,19 @@ namespace solteTra
                     d.UpdateDeviceProperties(PollReply);
                 }
 
-                if (DeviceListUpdatedEvent != null)
+                // The mutex is released even when a handler throws, so that clearing, removing
+                // and updating devices do not wait for ever.
+                try
                 {
-                    DeviceListUpdatedEvent(new System.Collections.ObjectModel.ReadOnlyCollection<ArtNet.ArtNetDevice>(_ArtNetDevices.Values.ToArray()));
+                    if (DeviceListUpdatedEvent != null)
+                    {
+                        DeviceListUpdatedEvent(new System.Collections.ObjectModel.ReadOnlyCollection<ArtNet.ArtNetDevice>(_ArtNetDevices.Values.ToArray()));
+                    }
                 }
-                _DeviceListMutex.ReleaseMutex();
+                finally
+                {
+                    _DeviceListMutex.ReleaseMutex();
+                }
             }
         }
     }

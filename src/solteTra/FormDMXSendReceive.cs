@@ -35,6 +35,7 @@ namespace solteTra
 
             _OriginalName = this.Text;
             _Communicator = Communicator;
+            _ReceivedPackets = new Dictionary<IPAddress,ArtNetPacketDMX>();
             _Communicator.ReceivedArtNetPacketEvent += _Communicator_ReceivedArtNetPacketEvent;
 
             _AnimationMode = new AnimationModeManual();
@@ -46,7 +47,6 @@ namespace solteTra
             _UpdateTimer = new Timer(_UpdateTimer_Tick, _UpdateTimer, 0, 25);
             // A one-second window, so the packet count read on each tick is a rate in Hz.
             _ReceiveRateTimer = new Timer(_ReceiveRateTimer_Tick, _ReceiveRateTimer, 0, 1000);
-            _ReceivedPackets = new Dictionary<IPAddress,ArtNetPacketDMX>();
             universeSelectorRX.UniverseChangedEvent += universeSelectorRX_UniverseChangedEvent;
 
             SetReceiveMode();
@@ -58,7 +58,10 @@ namespace solteTra
         /// </summary>
         void universeSelectorRX_UniverseChangedEvent(UniverseSelector Source, byte Universe)
         {
-            _ReceivedPackets.Clear();
+            lock (_ReceivedPackets)
+            {
+                _ReceivedPackets.Clear();
+            }
             _ShouldUpdateDeviceList = true;
             UpdateReceivedDMXDataListBox();
         }
@@ -76,10 +79,13 @@ namespace solteTra
             listViewDevices.Items.Clear();
             ListViewItem item;
 
-            foreach (ArtNetPacketDMX p in _ReceivedPackets.Values)
+            lock (_ReceivedPackets)
             {
-                item = new ListViewItem(p.Source.ToString());
-                listViewDevices.Items.Add(item);
+                foreach (ArtNetPacketDMX p in _ReceivedPackets.Values)
+                {
+                    item = new ListViewItem(p.Source.ToString());
+                    listViewDevices.Items.Add(item);
+                }
             }
         }
 
@@ -94,21 +100,22 @@ namespace solteTra
 
                 if (dmxPacket.Universe == universeSelectorRX.Universe)
                 {
-                    // The receive rate counts only packets from the source enumerated first in the
-                    // dictionary. With several senders it reflects that one sender.
-                    if (_ReceivedPackets.Values.Count > 0)
-                    {
-                        List<ArtNetPacketDMX> packets = new List<ArtNetPacketDMX>(_ReceivedPackets.Values);
-
-                        if (packets[0].Source.Equals(dmxPacket.Source))
-                        {
-                            _ReceiveRateCounter++;
-                        }
-                    }
-
-                    // Guards the source table while the merged values are computed.
+                    // Guards the source table while the receive rate is counted and the merged
+                    // values are computed.
                     lock (_ReceivedPackets)
                     {
+                        // The receive rate counts only packets from the source enumerated first in the
+                        // dictionary. With several senders it reflects that one sender.
+                        if (_ReceivedPackets.Values.Count > 0)
+                        {
+                            List<ArtNetPacketDMX> packets = new List<ArtNetPacketDMX>(_ReceivedPackets.Values);
+
+                            if (packets[0].Source.Equals(dmxPacket.Source))
+                            {
+                                _ReceiveRateCounter++;
+                            }
+                        }
+
                         if (_ReceivedPackets.ContainsKey(Packet.Source))
                         {
                             oldDMXPacket = _ReceivedPackets[Packet.Source];
@@ -285,7 +292,9 @@ namespace solteTra
         {
             if (InvokeRequired)
             {
-                Invoke(new UpdateReceiveTransmitDelegate(UpdateReceiveTransmit));
+                // Posted without waiting: the receive handler calls this holding the source table,
+                // which the UI thread locks too.
+                BeginInvoke(new UpdateReceiveTransmitDelegate(UpdateReceiveTransmit));
                 return;
             }
 

@@ -384,7 +384,12 @@ namespace solteTra
             else
             {
                 //clear the list and add each device to the list
+                // Clearing can deselect the selected item, which is no choice of the user's: the
+                // handler is off meanwhile, so the device stays selected and its item is selected
+                // again below.
+                listViewDevices.SelectedIndexChanged -= listViewDevices_SelectedIndexChanged;
                 listViewDevices.Items.Clear();
+                listViewDevices.SelectedIndexChanged += listViewDevices_SelectedIndexChanged;
                 foreach (ArtNetDevice Device in Devices)
                 {
 
@@ -719,13 +724,17 @@ namespace solteTra
 
                     //set the universe configuration
                     //cycle through each port the device has
+                    // Shown port n is the nth enabled port, as UpdateSelectedDevice and
+                    // CreateSettingsPacket count them; zero port types take no control.
+                    int Port = 0;
                     for (int i = 0; i < _SelectedDevice.Properties.PortTypes.Length; i++)
                     {
                         //check the port is enabled (transmit or receive)
                         if (_SelectedDevice.Properties.PortTypes[i] > 0)
                         {
                             //Update the control
-                            _UniverseConfiguration[i].UpdateFromSettingsPacket(Packet, i);
+                            _UniverseConfiguration[Port].UpdateFromSettingsPacket(Packet, Port);
+                            Port++;
                         }
                     }
                 }

@@ -188,6 +188,8 @@ namespace solteTra
         private void textBoxIP_KeyDown(object sender, KeyEventArgs e)
         {
             TextBox tempTextBox = (TextBox)sender;
+            // A keypad digit counts as the digit it types.
+            char KeyChar = (char)(e.KeyCode >= Keys.NumPad0 && e.KeyCode <= Keys.NumPad9 ? e.KeyCode - Keys.NumPad0 + '0' : e.KeyValue);
             // 190 is Keys.OemPeriod. With no selection, a dot moves to the next box instead of
             // being typed.
             if (e.KeyValue == 190 && tempTextBox.SelectionLength == 0)
@@ -198,16 +200,17 @@ namespace solteTra
                 // follows TabIndex.
                 tempTextBox.Parent.SelectNextControl(this.ActiveControl, true, true, false, true);
             }
-            else if (tempTextBox.Text.Length >= 3 && tempTextBox.SelectionLength == 0)
+            else if (tempTextBox.Text.Length >= 3 && tempTextBox.SelectionLength == 0 && Char.IsDigit(KeyChar))
             {
+                // Only a digit typed into a full box moves on; Backspace, Delete and the arrow
+                // keys edit the box.
                 tempTextBox.Parent.SelectNextControl(this.ActiveControl, true, true, false, true);
                 e.Handled = true;
             }
 
-            // This runs after the branches above, so only digit key codes and Backspace (8)
-            // produce text.
-            char KeyChar = (char)e.KeyValue;
-            if (Char.IsDigit(KeyChar) == false && KeyChar != 8)
+            // This runs after the branches above, so only digits and Backspace (8) produce
+            // text; Delete and the arrow keys type nothing and pass.
+            if (Char.IsDigit(KeyChar) == false && KeyChar != 8 && e.KeyCode != Keys.Delete && (e.KeyCode < Keys.Left || e.KeyCode > Keys.Down))
             {
                 e.SuppressKeyPress = true;
                 e.Handled = true;
