@@ -65,6 +65,19 @@ public partial class ProgramTests
             Assert.True(P.WaitFor(() => display.DMXValues.SequenceEqual(new byte[] { 50, 6, 30 })));
             Assert.Equal(new[] { P.NodeIP.ToString() }, P.Ui(listed));
 
+            // While the receive thread holds the source table, a universe change waits for it.
+            Dictionary<IPAddress, ArtNetPacketDMX> table = ProgramFixture.Get<Dictionary<IPAddress, ArtNetPacketDMX>>(dmx, "_ReceivedPackets");
+            IAsyncResult change;
+            lock (table)
+            {
+                change = dmx.BeginInvoke(new Action(() => universe.Universe = 0));
+                Thread.Sleep(500);
+                Assert.Single(table);
+            }
+            Assert.True(change.AsyncWaitHandle.WaitOne(10000));
+            dmx.EndInvoke(change);
+            Assert.Empty(table);
+
             // Switching the universe while frames of several sources come in: the window keeps
             // answering, and then lists each source once.
             P.Ui(() => ProgramFixture.Get<RadioButton>(dmx, "radioButtonHTP").Checked = true);

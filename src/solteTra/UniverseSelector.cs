@@ -23,11 +23,18 @@ namespace solteTra
             }
             set
             {
+                bool changed = value != _Universe;
                 _Universe = value;
                 // Low nibble picks comboBoxLow and high nibble picks comboBoxHigh, e.g. 0x3A
-                // selects indices 10 and 3. Each index change raises UniverseChangedEvent.
+                // selects indices 10 and 3. Both are set with the handler off, then a change
+                // raises UniverseChangedEvent once, so no subscriber sees half of the new value.
+                comboBoxLow.SelectedIndexChanged -= comboBox_SelectedIndexChanged;
+                comboBoxHigh.SelectedIndexChanged -= comboBox_SelectedIndexChanged;
                 comboBoxLow.SelectedIndex = value & 0x0F;
                 comboBoxHigh.SelectedIndex = (value >> 4) & 0x0F;
+                comboBoxHigh.SelectedIndexChanged += new EventHandler(comboBox_SelectedIndexChanged);
+                comboBoxLow.SelectedIndexChanged += new EventHandler(comboBox_SelectedIndexChanged);
+                if (changed && d != null) d(this, _Universe);
             }
         }
 
