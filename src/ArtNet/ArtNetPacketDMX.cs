@@ -24,7 +24,7 @@ namespace ArtNet
         public ArtNetPacketDMX(byte Sequence, ushort Universe, List<byte> Data)
             : base(ArtNetPacketOpcode.Output)
         {
-            _ProtocolVersion = 14;
+            _ProtocolVersion = _sProtocolVersion;
             _Sequence = Sequence;
             _Universe = Universe;
             _Data = Data;

@@ -118,7 +118,7 @@ namespace ArtNet
         public ArtNetPacketSettings()
             : base(ArtNetPacketOpcode.Settings)
         {
-            this._ProtocolVersion = 14;
+            this._ProtocolVersion = _sProtocolVersion;
             // The default has one port, so GetBytes produces a 60-byte packet.
             _PortSettings = new ArtnetPortSettings[1];
             _PortSettings[0] = new ArtnetPortSettings();
@@ -127,7 +127,7 @@ namespace ArtNet
         public ArtNetPacketSettings(byte NumberPorts)
             : base(ArtNetPacketOpcode.Settings)
         {
-            this._ProtocolVersion = 14;
+            this._ProtocolVersion = _sProtocolVersion;
             _PortSettings = new ArtnetPortSettings[NumberPorts];
             for (int i = 0; i < _PortSettings.Length; i++)
             {
@@ -202,14 +202,14 @@ namespace ArtNet
 
             // The port count is derived from the length rounded down. For example, 75 bytes gives
             // (75 - 50) / 10 = 2 ports, and the trailing 5 bytes are ignored.
-            int NumberPorts = Convert.ToInt16((Bytes.Length - 50) / 10);
+            int NumberPorts = Convert.ToInt16((Bytes.Length - 50) / ArtnetPortSettings.SizeInBytes);
             _PortSettings = new ArtnetPortSettings[NumberPorts];
 
             for (int i = 0; i < NumberPorts; i++)
             {
                 _PortSettings[i] = new ArtnetPortSettings();
-                // The stride must stay equal to SizeInBytes and to the 10 divisor above, or the
-                // ports will be read misaligned.
+                // The stride is SizeInBytes, the same as the divisor above, so the ports are read
+                // aligned.
                 int offset = i * ArtnetPortSettings.SizeInBytes;
                 _PortSettings[i].OperationMode = (OperationMode)Bytes[50 + offset];
                 _PortSettings[i].MergeMode = (MergeMode)Bytes[51 + offset];

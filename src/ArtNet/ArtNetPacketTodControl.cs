@@ -44,7 +44,7 @@ namespace ArtNet
         {
             _Address = Universe;
             _Command = Command;
-            _ProtocolVersion = 14;
+            _ProtocolVersion = _sProtocolVersion;
         }
 
         /// <summary>

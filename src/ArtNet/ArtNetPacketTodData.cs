@@ -130,7 +130,7 @@ namespace ArtNet
             : base(ArtNetPacketOpcode.TodData)
         {
             _UIDs = UIDs;
-            _ProtocolVersion = 14;
+            _ProtocolVersion = _sProtocolVersion;
             _RDMVersion = 1;
             _Port = 0;
             _CommandResponse = 0;

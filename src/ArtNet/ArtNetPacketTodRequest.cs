@@ -65,7 +65,7 @@ namespace ArtNet
             _Address.Add(Universe);
 
             _Command = 0;
-            _ProtocolVersion = 14;
+            _ProtocolVersion = _sProtocolVersion;
         }
 
         public ArtNetPacketTodRequest(byte[] Bytes)
