@@ -626,9 +626,9 @@ namespace RDM
             		if (Bytes.Length == 0)
                 		throw new InvalidOperationException("Invalid Packet");
 
-            		if (Bytes[i] == 0xcc)
+            		if (Bytes[i] == _StartCode)
 	            		i = 2;
-	            		else if (Bytes[i] == 0x01)
+	            		else if (Bytes[i] == _SubStartCode)
 	            		i = 1;
 	            		else
 	                		throw new InvalidOperationException("Invalid Packet");

@@ -269,7 +269,7 @@ namespace solteTra
                 ArtNetPacketDMX packet = new ArtNetPacketDMX(1, (ushort)universeSelectorTX.Universe, new List<byte>(dmxDisplayControl.DMXValues));
                 // Broadcast to UDP port 6454, the Art-Net port, so every node on the subnet
                 // receives the frame.
-                _Communicator.EnqueuePacket(packet, new IPEndPoint(IPAddress.Broadcast, 6454));
+                _Communicator.EnqueuePacket(packet, new IPEndPoint(IPAddress.Broadcast, ArtnetCommunicator.ARTNETPORT));
                 UpdateReceiveTransmit();
             }
         }

@@ -139,7 +139,7 @@ namespace solteTra
                 labelSubnetMask.Text = Settings.SubnetMask.ToString();
 
                 ///Create the communications object
-                _Communicator = new ArtnetCommunicator(new IPEndPoint(Settings.IP, 0x1936));
+                _Communicator = new ArtnetCommunicator(new IPEndPoint(Settings.IP, ArtnetCommunicator.ARTNETPORT));
 
                 //Assign the events for when packets are sent and received
                 _Communicator.ReceivedArtNetPacketEvent += new ArtnetCommunicator.ArtNetPacketHandler(_Communicator_ReceivedArtNetPacketEvent);
@@ -149,7 +149,7 @@ namespace solteTra
                 _Communicator.DeviceListUpdatedEvent += new ArtnetCommunicator.ArtNetDeviceListUpdated(_Communicator_DeviceListUpdatedEvent);
 
                 //Send an art-net poll to check if there are any devices
-                _Communicator.EnqueuePacket(new ArtNetPacketPoll(ArtNetPacketTalkToMeOptions.None), new IPEndPoint(IPAddress.Broadcast, 0x1936));
+                _Communicator.EnqueuePacket(new ArtNetPacketPoll(ArtNetPacketTalkToMeOptions.None), new IPEndPoint(IPAddress.Broadcast, ArtnetCommunicator.ARTNETPORT));
 
                 //Create the DMX data viewer form
                 _DMXDataDisplay = new FormDMXSendReceive(_Communicator);
@@ -351,7 +351,7 @@ namespace solteTra
                 // devices answer, the timer stays quiet until the flag is set again. Clearing the
                 // flag before sending means one request causes one poll.
                 _ShouldPollDevices = false;
-                _Communicator.EnqueuePacket(new ArtNetPacketPoll(ArtNetPacketTalkToMeOptions.None), new IPEndPoint(IPAddress.Broadcast, 0x1936));
+                _Communicator.EnqueuePacket(new ArtNetPacketPoll(ArtNetPacketTalkToMeOptions.None), new IPEndPoint(IPAddress.Broadcast, ArtnetCommunicator.ARTNETPORT));
             }
         }
 
@@ -515,7 +515,7 @@ namespace solteTra
             _Communicator.ClearDetectedDevices();
 
             //Send an art-net poll packet
-            _Communicator.EnqueuePacket(new ArtNetPacketPoll(ArtNetPacketTalkToMeOptions.None), new IPEndPoint(IPAddress.Broadcast, 0x1936));
+            _Communicator.EnqueuePacket(new ArtNetPacketPoll(ArtNetPacketTalkToMeOptions.None), new IPEndPoint(IPAddress.Broadcast, ArtnetCommunicator.ARTNETPORT));
         }
 
         /// <summary>
@@ -814,10 +814,10 @@ namespace solteTra
                 try
                 {
                     //Reconfigure the communicator          
-                    _Communicator.ReBind(new IPEndPoint(Settings.IP, 0x1936));
+                    _Communicator.ReBind(new IPEndPoint(Settings.IP, ArtnetCommunicator.ARTNETPORT));
                     
                     //tell the communicator to look for any devices that may be available on this new network
-                    _Communicator.EnqueuePacket(new ArtNetPacketPoll(ArtNetPacketTalkToMeOptions.None), new IPEndPoint(IPAddress.Broadcast, 0x1936));
+                    _Communicator.EnqueuePacket(new ArtNetPacketPoll(ArtNetPacketTalkToMeOptions.None), new IPEndPoint(IPAddress.Broadcast, ArtnetCommunicator.ARTNETPORT));
                 }
                 catch
                 {
@@ -964,7 +964,7 @@ namespace solteTra
                         PacketSettings.Gateway = IPAddress.Parse("192.168.0.254");
 
                         //send the packet
-                        _Communicator.EnqueuePacket(PacketSettings, new IPEndPoint(IPAddress.Parse("255.255.255.255"), 0x1936));
+                        _Communicator.EnqueuePacket(PacketSettings, new IPEndPoint(IPAddress.Broadcast, ArtnetCommunicator.ARTNETPORT));
 
                         // Forces a poll on the next tick so the reset unit can be found again at
                         // its fixed address.
@@ -1000,7 +1000,7 @@ namespace solteTra
                         PacketSettings.Gateway = IPAddress.Parse("192.168.0.254");
 
                         //send the packet
-                        _Communicator.EnqueuePacket(PacketSettings, new IPEndPoint(IPAddress.Parse("255.255.255.255"), 0x1936));
+                        _Communicator.EnqueuePacket(PacketSettings, new IPEndPoint(IPAddress.Broadcast, ArtnetCommunicator.ARTNETPORT));
 
                         _ShouldPollDevices = true;
                     }
@@ -1039,7 +1039,7 @@ namespace solteTra
                         PacketSettings.Gateway = IPAddress.Parse("192.168.0.254");
 
                         //send the packet
-                        _Communicator.EnqueuePacket(PacketSettings, new IPEndPoint(IPAddress.Parse("255.255.255.255"), 0x1936));
+                        _Communicator.EnqueuePacket(PacketSettings, new IPEndPoint(IPAddress.Broadcast, ArtnetCommunicator.ARTNETPORT));
 
                         _ShouldPollDevices = true;
                     }

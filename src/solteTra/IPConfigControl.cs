@@ -190,9 +190,8 @@ namespace solteTra
             TextBox tempTextBox = (TextBox)sender;
             // A keypad digit counts as the digit it types.
             char KeyChar = (char)(e.KeyCode >= Keys.NumPad0 && e.KeyCode <= Keys.NumPad9 ? e.KeyCode - Keys.NumPad0 + '0' : e.KeyValue);
-            // 190 is Keys.OemPeriod. With no selection, a dot moves to the next box instead of
-            // being typed.
-            if (e.KeyValue == 190 && tempTextBox.SelectionLength == 0)
+            // With no selection, a dot moves to the next box instead of being typed.
+            if (e.KeyCode == Keys.OemPeriod && tempTextBox.SelectionLength == 0)
             {
                 e.SuppressKeyPress = true;
                 e.Handled = true;
@@ -208,9 +207,9 @@ namespace solteTra
                 e.Handled = true;
             }
 
-            // This runs after the branches above, so only digits and Backspace (8) produce
+            // This runs after the branches above, so only digits and Backspace produce
             // text; Delete and the arrow keys type nothing and pass.
-            if (Char.IsDigit(KeyChar) == false && KeyChar != 8 && e.KeyCode != Keys.Delete && (e.KeyCode < Keys.Left || e.KeyCode > Keys.Down))
+            if (Char.IsDigit(KeyChar) == false && e.KeyCode != Keys.Back && e.KeyCode != Keys.Delete && (e.KeyCode < Keys.Left || e.KeyCode > Keys.Down))
             {
                 e.SuppressKeyPress = true;
                 e.Handled = true;
