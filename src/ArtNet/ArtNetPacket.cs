@@ -65,8 +65,7 @@ namespace ArtNet
 				if ("Art-Net".CompareTo(artnetString) == 0)
                 		{
                				// get opcode...
-                    			ushort opcode = (ushort)((ushort)(Bytes[8] +
-                					((ushort)Bytes[9] << 8)));
+                    			ushort opcode = (ushort)(Bytes[8] + (Bytes[9] << 8));
 
                 			// check opcode
                 			if (opcode == (ushort)OpCode)
@@ -96,7 +95,7 @@ namespace ArtNet
            		{
                			// get opcode...
                			ArtNetPacketOpcode opcode = (ArtNetPacketOpcode)
-               				((ushort)(Bytes[8] + ((ushort)Bytes[9] << 8)));
+               				(Bytes[8] + (Bytes[9] << 8));
                
                			ArtNetPacket retpacket = null;
                

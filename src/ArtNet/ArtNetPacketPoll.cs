@@ -76,7 +76,7 @@ namespace ArtNet
 		arr.Add(Convert.ToByte(_TalkToMe));
 		
 		// Pad
-		arr.Add(Convert.ToByte(_Pad));
+		arr.Add(_Pad);
 		
 		return arr;
 	}

@@ -130,7 +130,7 @@ namespace RDM
 		                // even though RDMRequest accepts null.
 		                arr.Add(Convert.ToByte((UInt16)_ParameterData.ParameterID >> 8));
 		                arr.Add(Convert.ToByte((UInt16)_ParameterData.ParameterID & 0xff));
-		                arr.Add(Convert.ToByte(_ParameterDataLength));
+		                arr.Add(_ParameterDataLength);
 		
 		                arr.AddRange(_ParameterData.Bytes);
                 
@@ -572,7 +572,7 @@ namespace RDM
 
                 // Reason is written big-endian as 16 bits, matching the parse in the constructor.
                 bytes.Add(Convert.ToByte(((UInt16)_Reason) >> 8));
-                bytes.Add(Convert.ToByte(((UInt16)(_Reason)) & 0xff));
+                bytes.Add(Convert.ToByte((UInt16)_Reason & 0xff));
 
                 return bytes.AsReadOnly();
             }
@@ -655,13 +655,13 @@ namespace RDM
             		_PortIDResponseType = Bytes[i++];
             		_MessageCount = Bytes[i++];
             		_SubDevice = (UInt16)(Bytes[i++] << 8);             
-            		_SubDevice |= (UInt16)Bytes[i++];
+            		_SubDevice |= Bytes[i++];
             		_CommandClass = (RDMCommandClassEnum)Bytes[i++];
 
             		// The PID is read here because the parameter data object is built only after
             		// the response type is known.
             		UInt16 pid = (UInt16)(Bytes[i++] << 8);
-            		pid |= (UInt16)Bytes[i++];
+            		pid |= Bytes[i++];
             
             		RDMParameterIDEnum parameterid = (RDMParameterIDEnum)pid;
             

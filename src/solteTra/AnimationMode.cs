@@ -196,9 +196,7 @@ namespace solteTra
         {
             // Callers write channel values straight into the returned array. Those values persist
             // because the base keeps the same buffer between calls.
-            byte[] Bytes = base.GetNextFrame(NumberOutput);
-
-            return Bytes;
+            return base.GetNextFrame(NumberOutput);
         }
     }
 }

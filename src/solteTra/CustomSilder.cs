@@ -63,16 +63,15 @@ namespace solteTra
 				// Linear map from track position to the display range. The defaults map 1..40 to
 				// 0..100, so position 40 shows 100.0. Equal Minimum and Maximum give NaN.
 				double d = (double)(trackBarSlider.Value - trackBarSlider.Minimum) / (double)(trackBarSlider.Maximum - trackBarSlider.Minimum);
-				double ret = (_DisplayMaximum - _DisplayMinimum) * d + _DisplayMinimum;
-				return ret;
+				return (_DisplayMaximum - _DisplayMinimum) * d + _DisplayMinimum;
 			}
 			set {
-				double d = (double)((value - _DisplayMinimum) / (_DisplayMaximum - _DisplayMinimum));
+				double d = (value - _DisplayMinimum) / (_DisplayMaximum - _DisplayMinimum);
 				// Rounds to the nearest position with ties to even: 50 gives 20.5, which is stored
 				// as 20 and read back as 48.7. Results outside the range are ignored.
 				int v = Convert.ToInt32(d * (trackBarSlider.Maximum - trackBarSlider.Minimum) + trackBarSlider.Minimum);
 				if (v >= trackBarSlider.Minimum && v <= trackBarSlider.Maximum) {
-					trackBarSlider.Value = Convert.ToInt32(v);
+					trackBarSlider.Value = v;
 				}
 			}
 		}

@@ -127,14 +127,7 @@ namespace solteTra
                             _ShouldUpdateDeviceList = true;
                         }
 
-                        bool doHighestTakesPriority = false;
-
                         if (radioButtonHTP.Checked)
-                        {
-                            doHighestTakesPriority = true;
-                        }
-
-                        if (doHighestTakesPriority)
                         {
                             // Seeds the merge with a copy of the longest packet, so the array
                             // covers every sender's channels. For example, A=[10,200] and
@@ -266,7 +259,7 @@ namespace solteTra
                 // _DMXLength is kept within 1..512 by the channel trackbar's range.
                 byte[] newData = _AnimationMode.GetNextFrame(_DMXLength);
                 dmxDisplayControl.SetValues(newData);
-                ArtNetPacketDMX packet = new ArtNetPacketDMX(1, (ushort)universeSelectorTX.Universe, new List<byte>(dmxDisplayControl.DMXValues));
+                ArtNetPacketDMX packet = new ArtNetPacketDMX(1, universeSelectorTX.Universe, new List<byte>(dmxDisplayControl.DMXValues));
                 // Broadcast to UDP port 6454, the Art-Net port, so every node on the subnet
                 // receives the frame.
                 _Communicator.EnqueuePacket(packet, new IPEndPoint(IPAddress.Broadcast, ArtnetCommunicator.ARTNETPORT));
