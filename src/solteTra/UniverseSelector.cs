@@ -7,11 +7,11 @@ namespace solteTra
     public partial class UniverseSelector : UserControl
     {
         public delegate void UniverseChangedEventDelegate(UniverseSelector Source, byte Universe);
-        private UniverseChangedEventDelegate d;
+        private UniverseChangedEventDelegate _UniverseChanged;
         public event UniverseChangedEventDelegate UniverseChangedEvent
         {
-            add { d += value; }
-            remove { d -= value; }
+            add { _UniverseChanged += value; }
+            remove { _UniverseChanged -= value; }
         }
 
         private byte _Universe;
@@ -34,7 +34,7 @@ namespace solteTra
                 comboBoxHigh.SelectedIndex = (value >> 4) & 0x0F;
                 comboBoxHigh.SelectedIndexChanged += new EventHandler(comboBox_SelectedIndexChanged);
                 comboBoxLow.SelectedIndexChanged += new EventHandler(comboBox_SelectedIndexChanged);
-                if (changed && d != null) d(this, _Universe);
+                if (changed && _UniverseChanged != null) _UniverseChanged(this, _Universe);
             }
         }
 
@@ -68,9 +68,8 @@ namespace solteTra
             byte nlow = byte.Parse(comboBoxLow.Text, NumberStyles.AllowHexSpecifier);
             byte nhigh = byte.Parse(comboBoxHigh.Text, NumberStyles.AllowHexSpecifier);
             // Two digits cover 0-255, e.g. high 3 and low A give 0x3A, which is 58.
-            byte n = (byte)(nlow | (nhigh << 4));
-            _Universe = n;
-            if (d != null) d(this, _Universe);
+            _Universe = (byte)(nlow | (nhigh << 4));
+            if (_UniverseChanged != null) _UniverseChanged(this, _Universe);
         }
     }
 }
