@@ -129,7 +129,7 @@ public class ProgramFixture : IDisposable
     /// <summary>Parses what a socket got; the settings opcode, which FromBytes leaves out, too.</summary>
     public static ArtNetPacket Parse(byte[] Bytes, IPAddress Source)
     {
-        if (Bytes[8] == 0xF0 && Bytes[9] == 0xF8)
+        if ((Bytes[8] | Bytes[9] << 8) == (int)ArtNetPacketOpcode.Settings)
         {
             ArtNetPacketSettings settings = new ArtNetPacketSettings(Bytes);
             settings.Source = Source;
@@ -185,8 +185,8 @@ public class ProgramFixture : IDisposable
     public void SendSettingsReply(ArtNetPacketSettings Settings)
     {
         List<byte> bytes = Settings.GetBytes();
-        bytes[8] = 0xF0;
-        bytes[9] = 0xF9;
+        bytes[8] = (byte)((int)ArtNetPacketOpcode.SettingsReply & 0xFF);
+        bytes[9] = (byte)((int)ArtNetPacketOpcode.SettingsReply >> 8);
         Send(bytes);
     }
 

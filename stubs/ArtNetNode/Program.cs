@@ -57,7 +57,7 @@ namespace ArtNetNode
             _Record.MAC = _Reply.MAC;
             _Record.IP = ip;
             _Record.SubnetMask = IPAddress.Parse("255.255.255.0");
-            _Record.Gateway = IPAddress.Parse("0.0.0.0");
+            _Record.Gateway = IPAddress.Any;
             for (byte i = 0; i < ports; i++)
             {
                 _Record.PortSettings[i].OperationMode = OperationMode.Transmit;
@@ -122,7 +122,7 @@ namespace ArtNetNode
                 try
                 {
                     // FromBytes knows the settings reply, not the settings packet that the program sends.
-                    if (bytes.Length >= 10 && bytes[8] == 0xF0 && bytes[9] == 0xF8)
+                    if (bytes.Length >= 10 && (bytes[8] | bytes[9] << 8) == (int)ArtNetPacketOpcode.Settings)
                     {
                         Settings(new ArtNetPacketSettings(bytes), from);
                         continue;
@@ -158,8 +158,8 @@ namespace ArtNetNode
             if (Packet.Command == SettingsCommand.RequestSettings)
             {
                 List<byte> reply = _Record.GetBytes();
-                reply[8] = 0xF0;
-                reply[9] = 0xF9;
+                reply[8] = (byte)((int)ArtNetPacketOpcode.SettingsReply & 0xFF);
+                reply[9] = (byte)((int)ArtNetPacketOpcode.SettingsReply >> 8);
                 Send(reply, From);
                 Console.WriteLine("settings request from {0}: sent {1}", From.Address, string.Join("; ", Describe(_Record)));
             }
